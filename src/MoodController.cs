@@ -67,18 +67,14 @@ public class MoodController : UnityEngine.MonoBehaviour {
             // about one second.
             float a = UnityEngine.Mathf.Min((cameraBlockerMaterial.color.a + UnityEngine.Time.deltaTime), 1f);
             UnityEngine.Color c = cameraBlockerMaterial.color;
-            float a0 = a;
-            c.a = a0;
-            UnityEngine.Color c0 = c;
-            cameraBlockerMaterial.color = c0;
+            c.a = a;
+            cameraBlockerMaterial.color = c;
         }
         else {
             float a = UnityEngine.Mathf.Max((cameraBlockerMaterial.color.a - UnityEngine.Time.deltaTime), 0);
             UnityEngine.Color c = cameraBlockerMaterial.color;
-            float a0 = a;
-            c.a = a0;
-            UnityEngine.Color c0 = c;
-            cameraBlockerMaterial.color = c0;
+            c.a = a;
+            cameraBlockerMaterial.color = c;
         }
         switch (targetMood) {
             case 0:
